@@ -1,0 +1,11 @@
+namespace Garretor.App;
+
+public class CommBuilder<TAddress> : BuilderBase<TAddress>, ICommBuilder
+{
+    public CommBuilder()
+    {
+
+    }
+
+
+}
