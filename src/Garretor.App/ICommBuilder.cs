@@ -1,0 +1,5 @@
+namespace Garretor.App;
+
+public interface ICommBuilder
+{
+}

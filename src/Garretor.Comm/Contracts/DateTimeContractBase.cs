@@ -1,0 +1,6 @@
+namespace Garretor.Comms.Contracts;
+
+public class DateTimeContractBase
+{
+    public DateTime DateTime { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Garretor.Comms.Contracts;
+
+public class DynamicData
+{
+    public string Value { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Garretor.Comms.Heartbeats;
+
+public interface IHeart<TAddress>
+{
+    void Beat();
+}

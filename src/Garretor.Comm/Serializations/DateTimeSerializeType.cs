@@ -1,0 +1,7 @@
+namespace Garretor.Comms.Serializations;
+
+public enum DateTimeSerializeType
+{
+    BCD,
+    String
+}

@@ -1,0 +1,6 @@
+namespace Garretor.Comms.Serializations;
+
+public interface IDeserializer
+{
+    object Deserialize(Stream stream);
+}

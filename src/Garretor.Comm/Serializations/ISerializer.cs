@@ -1,0 +1,6 @@
+namespace Garretor.Comms.Serializations;
+
+public interface ISerializer
+{
+    void Serialize(object value, Stream stream);
+}

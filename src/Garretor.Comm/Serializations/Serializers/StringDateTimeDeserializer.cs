@@ -1,0 +1,11 @@
+namespace Garretor.Comms.Serializations.Serializers;
+
+public class StringDateTimeDeserializer(Encoding encoding, char paddingChar, string dateTimeFormat, ILogger logger)
+    : SerializerBase(encoding, paddingChar, dateTimeFormat, logger), IDeserializer
+{
+    public object Deserialize(Stream stream)
+    {
+        int count = DateTimeFormat.Length;
+        return Parse(Encoding.GetString(Read(stream, count), 0, count));
+    }
+}

@@ -1,0 +1,6 @@
+namespace Garretor.Timer;
+
+public interface ITimer
+{
+    void Start(int interval, Action callback);
+}
