@@ -5,7 +5,7 @@ public class StringDateTimeDeserializer(Encoding encoding, char paddingChar, str
 {
     public object Deserialize(Stream stream)
     {
-        int count = DateTimeFormat.Length;
+        int count = Encoding.GetByteCount(DateTimeFormat);
         return Parse(Encoding.GetString(Read(stream, count), 0, count));
     }
 }
