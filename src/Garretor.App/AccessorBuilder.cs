@@ -2,12 +2,12 @@ using Garretor.Comms.Accessors;
 
 namespace Garretor.App;
 
-public class AccessorBuilder<TAddress, TWAreEle, TConfig> : BuilderBase<TAddress>,
+public class AccessorBuilder<TAddress, TWAreaEle, TConfig> : BuilderBase<TAddress>,
     IAccessorBuilder,
     IBuilderInternal<TAddress>
-    , IAccessorBuilderInternal<TAddress, TWAreEle, TConfig>
+    , IAccessorBuilderInternal<TAddress, TWAreaEle, TConfig>
 {
-    public IAccessor<TAddress, TWAreEle, TConfig> Accessor { get; set; }
+    public IAccessor<TAddress, TWAreaEle, TConfig> Accessor { get; set; }
 
     public AccessorBuilder()
     {

@@ -2,7 +2,7 @@ using Garretor.Comms.Accessors;
 
 namespace Garretor.App;
 
-public interface IAccessorBuilderInternal<TAddress,TWAreEle,TConfig>
+public interface IAccessorBuilderInternal<TAddress,TWAreaEle,TConfig>
 {
-    IAccessor<TAddress, TWAreEle, TConfig> Accessor { get; set; }
+    IAccessor<TAddress, TWAreaEle, TConfig> Accessor { get; set; }
 }

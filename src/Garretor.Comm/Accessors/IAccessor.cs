@@ -1,12 +1,12 @@
 namespace Garretor.Comms.Accessors;
 
-public interface IAccessor<TAddress, TWAreEle, TConfig>
+public interface IAccessor<TAddress, TWAreaEle, TConfig>
 {
     void Open(TConfig config);
 
-    TWAreEle[] ReadWArea(TAddress address, int length);
+    TWAreaEle[] ReadWArea(TAddress address, int length);
 
-    void WriteWArea(TAddress address, TWAreEle[] data);
+    void WriteWArea(TAddress address, TWAreaEle[] data);
 
     void WriteBArea(TAddress address, bool value);
 }
