@@ -8,9 +8,4 @@ public class AccessorBuilder<TAddress, TWAreaEle, TConfig> : BuilderBase<TAddres
     , IAccessorBuilderInternal<TAddress, TWAreaEle, TConfig>
 {
     public IAccessor<TAddress, TWAreaEle, TConfig> Accessor { get; set; }
-
-    public AccessorBuilder()
-    {
-
-    }
 }

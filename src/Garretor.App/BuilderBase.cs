@@ -7,9 +7,4 @@ public abstract class BuilderBase<TAddress> : IBuilder, IBuilderInternal<TAddres
     public Config<TAddress> Config { get; set; }
 
     public IAppBuilder AppBuilder { get; set; }
-
-    protected BuilderBase()
-    {
-
-    }
 }

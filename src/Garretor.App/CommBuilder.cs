@@ -2,10 +2,4 @@ namespace Garretor.App;
 
 public class CommBuilder<TAddress> : BuilderBase<TAddress>, ICommBuilder
 {
-    public CommBuilder()
-    {
-
-    }
-
-
 }
