@@ -15,7 +15,7 @@ namespace Garretor.App;
 
 public static partial class AppBuilderExtensions
 {
-    public static IAppBuilder AddComm<TAddress, TWAreaEle, TConfig, TMemoryStream, TBitMemoryStream>(this IAppBuilder appBuilder, System.Action<ICommBuilder> options, ITimer timer = null)
+    public static IAppBuilder AddComm<TAddress, TWAreaEle, TConfig, TMemoryStream, TBitMemoryStream>(this IAppBuilder appBuilder, Action<ICommBuilder> options, ITimer timer = null)
         where TMemoryStream : MemoryStream<TWAreaEle, TBitMemoryStream>,
         new()
          where TBitMemoryStream : IBitMemoryStream<TWAreaEle>, new()
