@@ -8,8 +8,6 @@ using Garretor.Timer;
 using Garretor.Timer.TimerQueueTimer;
 using Microsoft.Extensions.Logging;
 using System;
-using System.IO;
-using System.Timers;
 
 namespace Garretor.App;
 

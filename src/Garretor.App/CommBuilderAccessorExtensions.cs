@@ -1,5 +1,4 @@
 using Garretor.Comms;
-using Garretor.Comms.Accessors;
 using System;
 
 namespace Garretor.App;

@@ -1,6 +1,5 @@
 using Garretor.Comms;
 using Garretor.Comms.Communicators.IIndexProcessors;
-using Garretor.Logging;
 
 namespace Garretor.App;
 
